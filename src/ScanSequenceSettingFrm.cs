@@ -1,0 +1,19 @@
+/*
+ * Form whose only cleanup is releasing its designer components when disposing is true.
+ */
+using System.Windows.Forms;
+
+namespace AcqConfigViewControl
+{
+    public partial class ScanSequenceSettingFrm : Form
+    {
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
