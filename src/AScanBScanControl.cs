@@ -165,6 +165,11 @@ namespace AcqConfigViewControl
 
         #region 几个最顶端的工具按键操作
         #endregion
+        public void ShowDisplayGrind(bool isShow)
+        {
+            myDisplayAreaView.ShowDisplayGrid(isShow);
+        }
+
         #region 改变冻结数据显示状态
         public void ChangeFreezeData()
         {

@@ -64,6 +64,7 @@ namespace AcqConfigViewControl
         #region 数据修改
         public void UpdateDataChange()
         {
+            myAScanBScanControl.UpdateDataChange();
         }
         #endregion
 

@@ -12,7 +12,7 @@ using DataViewBase;
 
 namespace AcqConfigViewControl
 {
-    public partial class AcqDataCScanControl : UserControl
+    public partial class AcqDataCScanControl : UserControl, CDetectionCScanControl
     {
         protected override void Dispose(bool disposing)
         {
@@ -89,6 +89,38 @@ namespace AcqConfigViewControl
             }
 
             SetCurrentSettingColor();
+        }
+
+        public void UpdateScanViewSize()
+        {
+            // The info panel keeps its height along the top, each colour scale takes a column of
+            // ScaleWidth on the right, and the channel views share the rest in equal columns.
+            int top = myInfoContentView.Height;
+            int scaleLeft = Width - myColorScaleView.Length * ScaleWidth;
+            myInfoContentView.SetBounds(0, 0, Width, top);
+            for (int i = 0; i < myColorScaleView.Length; i++)
+            {
+                myColorScaleView[i].SetBounds(scaleLeft + i * ScaleWidth, top, ScaleWidth, Height - top);
+            }
+            int columnWidth = scaleLeft / myCScanViewArray.Length;
+            for (int i = 0; i < myCScanViewArray.Length; i++)
+            {
+                if (myCScanViewArray[i] != null)
+                {
+                    myCScanViewArray[i].SetBounds(i * columnWidth, top, columnWidth, Height - top);
+                }
+            }
+        }
+
+        public void SetCurrentSettingColor()
+        {
+            foreach (CChannelCScanView scanView in myCScanViewArray)
+            {
+                if (scanView != null)
+                {
+                    scanView.SetCurrentSettingColor();
+                }
+            }
         }
         #endregion
         #region 设置编码器值

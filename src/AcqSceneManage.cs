@@ -54,8 +54,9 @@ namespace AcqConfigViewControl
             else
             {
                 AcqACParaScanForm.Close();
+                return;
             }
-            // Both branches end by recording the form as the displayed one and calling Show on it.
+            // A new form is recorded as the displayed one and shown.
             myDisplayAcqScanForm = AcqACParaScanForm;
             myDisplayAcqScanForm.Show();
         }

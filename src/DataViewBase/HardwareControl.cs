@@ -5,6 +5,7 @@
  * speed level to one large-velocity flag. The setting index and that flag are the state these
  * methods share, and UpdateGateValue reads the shared parameter document at the current index.
  */
+using AcqConfigViewControl;
 using ConstantsDll;
 using System;
 using System.Windows.Forms;
@@ -120,6 +121,10 @@ namespace DataViewBase
         
         
         #region 更新配置界面
+        public void DisplayWaveFormFromDocument(int settingIndex)
+        {
+            myWaveFormView.DisplayWaveForm(settingIndex);
+        }
         #endregion
 
         #region 更新界面参数
