@@ -2,8 +2,8 @@
  * Holds a set of C-scan channel views together with an info panel and colour scale views, and
  * refreshes them together from the parameter documents. Changing the display type, or calling
  * UpdateDataChange, refreshes each non-null channel view, resizes the views, refreshes the info
- * panel and each colour scale, then reapplies the setting highlight. Closing removes every view
- * and sets the view array to null.
+ * panel and each colour scale, then reapplies the setting highlight. Closing removes every
+ * non-null view and sets the view array to null.
  */
 using ConstantsDll;
 using DisplayTypeDll;
@@ -127,9 +127,9 @@ namespace AcqConfigViewControl
         public DisplayType GetDisplayType()
         {
             DisplayType myType = null;
-            // Returns null when there are no channel views; otherwise the first view's type stands
-            // for the whole control.
-            if (myCScanViewArray.Length > 0)
+            // Returns null when there are no channel views or the first slot is empty; otherwise the
+            // first view's type stands for the whole control.
+            if (myCScanViewArray.Length > 0 && myCScanViewArray[0] != null)
             {
                 myType = myCScanViewArray[0].GetDisplayType();
             }
@@ -142,8 +142,11 @@ namespace AcqConfigViewControl
         {
             foreach (CChannelCScanView scanView in myCScanViewArray)
             {
-                // Each view is removed before the array reference is cleared.
-                scanView.RemoveView();
+                // Each view is removed before the array reference is cleared; null slots are skipped.
+                if (scanView != null)
+                {
+                    scanView.RemoveView();
+                }
             }
             myCScanViewArray = null;
         }

@@ -109,6 +109,7 @@ namespace AcqConfigViewControl.Tests
             Assert.True(cScan.myInfoContentView.UpdatedAt < cScan.myColorScaleView[0].UpdatedAt);
             Assert.True(cScan.myColorScaleView[0].UpdatedAt < view.SettingColorAt);
 
+            cScan.myCScanViewArray = new[] { null, view };
             form.Close();
             Assert.True(view.IsRemoved);
             Assert.Null(cScan.myCScanViewArray);
