@@ -232,19 +232,19 @@ namespace AcqConfigViewControl
         /// </summary>
         public void ZoomOutHor()
         {
-            this.myDisplayAreaView.ZoomOutHor(); ;
+            this.myDisplayAreaView.ZoomOutHor();
         }
         public void ZoomInHor()
         {
-            this.myDisplayAreaView.ZoomInHor(); ;
+            this.myDisplayAreaView.ZoomInHor();
         }
         public void ZoomOffsetLeftHor()
         {
-            this.myDisplayAreaView.ZoomOffsetLeftHor(); ;
+            this.myDisplayAreaView.ZoomOffsetLeftHor();
         }
         public void ZoomOffsetRightHor()
         {
-            this.myDisplayAreaView.ZoomOffsetRightHor(); ;
+            this.myDisplayAreaView.ZoomOffsetRightHor();
         }
         public void ZoomResetHor()
         {
@@ -252,7 +252,7 @@ namespace AcqConfigViewControl
             // any other type nothing happens.
             if (ParaDocBase.myDocSystem.Settings[mySettingIndex].m_ViewPara.m_SelectType == EDisplayType.Full)
             {
-                this.myDisplayAreaView.ZoomOutHor(); ;
+                this.myDisplayAreaView.ZoomOutHor();
             }
         }
         /// <summary>
@@ -296,26 +296,26 @@ namespace AcqConfigViewControl
         }
         public void ZoomOutVer()
         {
-            this.myDisplayAreaView.ZoomOutVer(); ;
+            this.myDisplayAreaView.ZoomOutVer();
         }
         public void ZoomInVer()
         {
-            this.myDisplayAreaView.ZoomInVer(); ;
+            this.myDisplayAreaView.ZoomInVer();
         }
         public void ZoomOffsetLeftVer()
         {
-            this.myDisplayAreaView.ZoomOffsetLeftVer(); ;
+            this.myDisplayAreaView.ZoomOffsetLeftVer();
         }
         public void ZoomOffsetRightVer()
         {
-            this.myDisplayAreaView.ZoomOffsetRightVer(); ;
+            this.myDisplayAreaView.ZoomOffsetRightVer();
         }
         public void ZoomResetVer()
         {
             // Same Full-only rule as the horizontal reset, using ZoomOutVer.
             if (ParaDocBase.myDocSystem.Settings[mySettingIndex].m_ViewPara.m_SelectType == EDisplayType.Full)
             {
-                this.myDisplayAreaView.ZoomOutVer(); ;
+                this.myDisplayAreaView.ZoomOutVer();
             }
         }
         #endregion

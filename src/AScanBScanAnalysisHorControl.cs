@@ -241,26 +241,26 @@ namespace AcqConfigViewControl
         /// </summary>
         public void ZoomOutHor()
         {
-            this.myDisplayAreaView.ZoomOutHor(); ;
+            this.myDisplayAreaView.ZoomOutHor();
         }
         public void ZoomInHor()
         {
-            this.myDisplayAreaView.ZoomInHor(); ;
+            this.myDisplayAreaView.ZoomInHor();
         }
         public void ZoomOffsetLeftHor()
         {
-            this.myDisplayAreaView.ZoomOffsetLeftHor(); ;
+            this.myDisplayAreaView.ZoomOffsetLeftHor();
         }
         public void ZoomOffsetRightHor()
         {
-            this.myDisplayAreaView.ZoomOffsetRightHor(); ;
+            this.myDisplayAreaView.ZoomOffsetRightHor();
         }
         public void ZoomResetHor()
         {
             // Reset acts only when this setting's view type is Full, by calling ZoomOutHor.
             if (ParaDocBase.myDocSystem.Settings[mySettingIndex].m_ViewPara.m_SelectType == EDisplayType.Full)
             {
-                this.myDisplayAreaView.ZoomOutHor(); ;
+                this.myDisplayAreaView.ZoomOutHor();
             }
         }
         public bool OffsetLeftHorEnable()
@@ -299,26 +299,26 @@ namespace AcqConfigViewControl
         }
         public void ZoomOutVer()
         {
-            this.myDisplayAreaView.ZoomOutVer(); ;
+            this.myDisplayAreaView.ZoomOutVer();
         }
         public void ZoomInVer()
         {
-            this.myDisplayAreaView.ZoomInVer(); ;
+            this.myDisplayAreaView.ZoomInVer();
         }
         public void ZoomOffsetLeftVer()
         {
-            this.myDisplayAreaView.ZoomOffsetLeftVer(); ;
+            this.myDisplayAreaView.ZoomOffsetLeftVer();
         }
         public void ZoomOffsetRightVer()
         {
-            this.myDisplayAreaView.ZoomOffsetRightVer(); ;
+            this.myDisplayAreaView.ZoomOffsetRightVer();
         }
         public void ZoomResetVer()
         {
             // Same Full-only rule for the vertical axis, using ZoomOutVer.
             if (ParaDocBase.myDocSystem.Settings[mySettingIndex].m_ViewPara.m_SelectType == EDisplayType.Full)
             {
-                this.myDisplayAreaView.ZoomOutVer(); ;
+                this.myDisplayAreaView.ZoomOutVer();
             }
         }
         #endregion

@@ -50,7 +50,7 @@ namespace AcqConfigViewControl
         {
             // The colour is set on the hosted control itself, with the ID taken from the system
             // setting singleton.
-            myDetectionAScanControl.BackColor = ColorHelper.GetColor(CSystemSetting.GetInstance().m_ViewBackColorID); ;
+            myDetectionAScanControl.BackColor = ColorHelper.GetColor(CSystemSetting.GetInstance().m_ViewBackColorID);
         }
 
         public void UpdateReferenceLinePara()
