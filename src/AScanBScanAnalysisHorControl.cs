@@ -40,7 +40,7 @@ namespace AcqConfigViewControl
         {
             // A new Font is built from the family name on each call; a family name that is not
             // installed makes FontFamily throw ArgumentException.
-            this.Font = new System.Drawing.Font(new FontFamily(fontName), (float)fontSize);
+            this.Font = new System.Drawing.Font(new FontFamily(fontName), fontSize);
         }
         #endregion
 

@@ -69,7 +69,7 @@ namespace DataViewBase
             // Copies the gate's time offset from the left-right list into the working list, e.g.
             // an offset of 120 there becomes 120 here; the waveform is then redrawn from the
             // document.
-            myGate.m_GateTimeOffset = (int)(nGate.m_GateTimeOffset - 0);
+            myGate.m_GateTimeOffset = nGate.m_GateTimeOffset;
             DisplayWaveFormFromDocument(mySettingIndex);
         }
         
